@@ -35,7 +35,7 @@ namespace File2Clip
                     System.Console.Write(str);
                     // Path.IsPathRooted also treats "\dir" and "C:dir" as rooted, so those are
                     // kept unchanged.
-                    files.Add(Path.IsPathRooted(str) ? str : Directory.GetCurrentDirectory() + @"\" + str);
+                    files.Add(Path.IsPathRooted(str) ? str : Path.Combine(Directory.GetCurrentDirectory(), str));
                 }
                 Clipboard.SetFileDropList(files);
             }
