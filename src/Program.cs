@@ -37,7 +37,10 @@ namespace File2Clip
                     // kept unchanged.
                     files.Add(Path.IsPathRooted(str) ? str : Path.Combine(Directory.GetCurrentDirectory(), str));
                 }
-                Clipboard.SetFileDropList(files);
+                if (files.Count > 0)
+                {
+                    Clipboard.SetFileDropList(files);
+                }
             }
         }
     }
